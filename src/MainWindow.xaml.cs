@@ -41,7 +41,7 @@ namespace WpfApp1
                     // 16 進数等はこちらのオーバーロードを使う
                     dec = Convert.ToUInt32(HexarrString[i], 16);
                     //備忘録：配列に格納するときはbyte型であることが必要
-                    HexarrInt[i] = (byte)dec;
+                    HexarrInt[i] = checked((byte)dec);
                 } catch (FormatException) {
                     //例：入力された配列に変なものをいれた時
                     const string messageBoxText2 = "FormatException";
@@ -49,9 +49,16 @@ namespace WpfApp1
                     const MessageBoxButton button2 = MessageBoxButton.OK;
                     const MessageBoxImage icon2 = MessageBoxImage.Warning;
                     // Convert.ToUInt32 with base 16 throws FormatException for text that is not
-                    // hexadecimal, and OverflowException, which is not caught here, for values
-                    // above uint range.
+                    // hexadecimal; a value above a byte throws OverflowException, caught below.
                     MessageBoxResult result2 = MessageBox.Show(messageBoxText2, caption2, button2, icon2);
+                    break;
+
+                } catch (OverflowException) {
+                    const string messageBoxText3 = "OverflowException";
+                    const string caption3 = "Erro";
+                    const MessageBoxButton button3 = MessageBoxButton.OK;
+                    const MessageBoxImage icon3 = MessageBoxImage.Warning;
+                    MessageBoxResult result3 = MessageBox.Show(messageBoxText3, caption3, button3, icon3);
                     break;
 
                 } catch (ArgumentOutOfRangeException) {
