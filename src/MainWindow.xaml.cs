@@ -50,7 +50,7 @@ namespace WpfApp1
                     const MessageBoxImage icon2 = MessageBoxImage.Warning;
                     // Convert.ToUInt32 with base 16 throws FormatException for text that is not
                     // hexadecimal; a value above a byte throws OverflowException, caught below.
-                    MessageBoxResult result2 = MessageBox.Show(messageBoxText2, caption2, button2, icon2);
+                    MessageBox.Show(messageBoxText2, caption2, button2, icon2);
                     break;
 
                 } catch (OverflowException) {
@@ -58,7 +58,7 @@ namespace WpfApp1
                     const string caption3 = "Erro";
                     const MessageBoxButton button3 = MessageBoxButton.OK;
                     const MessageBoxImage icon3 = MessageBoxImage.Warning;
-                    MessageBoxResult result3 = MessageBox.Show(messageBoxText3, caption3, button3, icon3);
+                    MessageBox.Show(messageBoxText3, caption3, button3, icon3);
                     break;
 
                 } catch (ArgumentOutOfRangeException) {
@@ -66,7 +66,7 @@ namespace WpfApp1
                     const string caption = "Erro";
                     const MessageBoxButton button = MessageBoxButton.OK;
                     const MessageBoxImage icon = MessageBoxImage.Warning;
-                    MessageBoxResult result = MessageBox.Show(messageBoxText, caption, button, icon);
+                    MessageBox.Show(messageBoxText, caption, button, icon);
                     break;
                 }
 
