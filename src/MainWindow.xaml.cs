@@ -27,7 +27,7 @@ namespace WpfApp1
             string[] HexarrString = hex.Split(" ".ToCharArray());
             // One byte per space-separated token; a run of spaces or a leading or trailing space
             // yields an empty token that still takes a slot.
-            byte[] HexarrInt = new byte[HexarrString.Length];
+            byte[] HexarrByte = new byte[HexarrString.Length];
             //備忘録：16進数の位
             uint dec = 0;
 
@@ -35,13 +35,13 @@ namespace WpfApp1
 
             // On the first bad token the loop stops, so that byte and all after it stay 0 and
             // still reach the output.
-            for (int i = 0; i < HexarrInt.Length; i++) {
+            for (int i = 0; i < HexarrByte.Length; i++) {
                 try {
                     // uint.TryParse( string, out uint ) ロケールベースのパースとなっているので十進数しか対応しない
                     // 16 進数等はこちらのオーバーロードを使う
                     dec = Convert.ToUInt32(HexarrString[i], 16);
                     //備忘録：配列に格納するときはbyte型であることが必要
-                    HexarrInt[i] = checked((byte)dec);
+                    HexarrByte[i] = checked((byte)dec);
                 } catch (FormatException) {
                     //例：入力された配列に変なものをいれた時
                     const string messageBoxText2 = "FormatException";
@@ -73,7 +73,7 @@ namespace WpfApp1
             }
 
             //ASCIIテキストに変換&出力
-            sample = Encoding.ASCII.GetString(HexarrInt);
+            sample = Encoding.ASCII.GetString(HexarrByte);
             // Bytes above 0x7F decode as '?', and 0x00 bytes decode as NUL characters.
             System.Diagnostics.Debug.WriteLine("version:" + sample);
             asc_text.Text = sample;
