@@ -31,7 +31,7 @@ namespace WpfApp1
             //備忘録：16進数の位
             uint dec = 0;
 
-            String sample;
+            String asciiText;
 
             // On the first bad token the loop stops, so that byte and all after it stay 0 and
             // still reach the output.
@@ -73,10 +73,10 @@ namespace WpfApp1
             }
 
             //ASCIIテキストに変換&出力
-            sample = Encoding.ASCII.GetString(HexarrByte);
+            asciiText = Encoding.ASCII.GetString(HexarrByte);
             // Bytes above 0x7F decode as '?', and 0x00 bytes decode as NUL characters.
-            System.Diagnostics.Debug.WriteLine("version:" + sample);
-            asc_text.Text = sample;
+            System.Diagnostics.Debug.WriteLine("version:" + asciiText);
+            asc_text.Text = asciiText;
         }
     }
 }
